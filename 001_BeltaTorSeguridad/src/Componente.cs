@@ -21,7 +21,7 @@ namespace BeltaTor.Seguridad
 
             for (int i = 0; i < byte_codificado.Length; i++)
             {
-                byte_codificado[i] = Convert.ToByte(llave ^ Convert.ToInt32(byte_codificado[i]));
+                byte_codificado[i] = Convert.ToByte(llave ^ byte_codificado[i]);
             }
 
             return Convert.ToBase64String(byte_codificado).Replace("+", "|"); // convert rocat ->> base64
@@ -37,7 +37,7 @@ namespace BeltaTor.Seguridad
 
             for (int i = 0; i < byte_decodificado.Length; i++)
             {
-                byte_decodificado[i] = Convert.ToByte(llave ^ Convert.ToInt32(byte_decodificado[i]));
+                byte_decodificado[i] = Convert.ToByte(llave ^ byte_decodificado[i]);
             }
 
             return System.Text.Encoding.UTF8.GetString(byte_decodificado);
@@ -50,7 +50,7 @@ namespace BeltaTor.Seguridad
 
             for (int i = 0; i < byte_decodificado.Length; i++)
             {
-                byte_decodificado[i] = Convert.ToByte(llave ^ Convert.ToInt32(byte_decodificado[i]));
+                byte_decodificado[i] = Convert.ToByte(llave ^ byte_decodificado[i]);
             }
 
             return System.Text.Encoding.UTF8.GetString(byte_decodificado);
