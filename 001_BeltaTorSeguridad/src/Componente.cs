@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using System.Security.Cryptography;
 using System.Security.Permissions;
 
 namespace BeltaTor.Seguridad
